@@ -114,7 +114,7 @@ public class MainMenu : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("PPTwentyNine")==29) {
 			levels[26].SetActive(false);
 		}
-		if (PlayerPrefs.GetInt ("PPThirty")==21) {
+		if (PlayerPrefs.GetInt ("PPThirty")==30) {
 			levels[27].SetActive(false);
 			levels13[2].SetActive(false);
 		}
