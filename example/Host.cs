@@ -27,7 +27,8 @@ public static class Host {
 	}
 
 	public static void Wait (float seconds) {
-		for (int i = 0; i < Math.Round (seconds / FrameLength); i++) {
+		int frames = (int) Math.Round (seconds / FrameLength);
+		for (int i = 0; i < frames; i++) {
 			Engine.Frame (FrameLength);
 		}
 	}

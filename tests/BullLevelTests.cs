@@ -189,12 +189,7 @@ public class BullLevelTests : GameTest {
 
 	[Theory]
 	[InlineData ("RateButton", "market://details?id=com.zenvelin.angrybullfightsimulator")]
-	[InlineData ("Icon1", "market://details?id=com.gartera.dev.draggonwarriorattack")]
-	[InlineData ("Icon2", "market://details?id=com.gartera.dev.lonesniperarmyshooterwinter")]
-	[InlineData ("Icon3", "market://details?id=com.gartera.dev.bankrobbery.crime.scene")]
-	[InlineData ("Icon4", "market://details?id=com.gartera.dev.jail.breakout.prison&hl=en")]
-	[InlineData ("Icon5", "market://details?id=com.gartera.dev.elitecommandosnipermission")]
-	[InlineData ("Icon6", "market://details?id=com.gartera.dev.crocodileattacksim")]
+	[MemberData (nameof (MenuTests.Icons), MemberType = typeof (MenuTests))]
 	public void LinksOpenTheirAddress (string button, string url) {
 		Play (11);
 		Assert.Equal ("OpenURL " + url + "\n", PrintedBy (() => Click (button)));

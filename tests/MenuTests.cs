@@ -94,16 +94,20 @@ public class MenuTests : GameTest {
 
 	public static TheoryData<int> Levels = new TheoryData<int> (Enumerable.Range (1, 30));
 
+	public static TheoryData<string, string> Icons = new TheoryData<string, string> {
+		{ "Icon1", "market://details?id=com.gartera.dev.draggonwarriorattack" },
+		{ "Icon2", "market://details?id=com.gartera.dev.lonesniperarmyshooterwinter" },
+		{ "Icon3", "market://details?id=com.gartera.dev.bankrobbery.crime.scene" },
+		{ "Icon4", "market://details?id=com.gartera.dev.jail.breakout.prison&hl=en" },
+		{ "Icon5", "market://details?id=com.gartera.dev.elitecommandosnipermission" },
+		{ "Icon6", "market://details?id=com.gartera.dev.crocodileattacksim" },
+	};
+
 	[Theory]
 	[InlineData ("Rate", "market://details?id=com.zenvelin.angrybullfightsimulator")]
 	[InlineData ("More", "market://search?q=pub:zenveLin+Games")]
 	[InlineData ("Facebook", "https://www.facebook.com/Apposdev/")]
-	[InlineData ("Icon1", "market://details?id=com.gartera.dev.draggonwarriorattack")]
-	[InlineData ("Icon2", "market://details?id=com.gartera.dev.lonesniperarmyshooterwinter")]
-	[InlineData ("Icon3", "market://details?id=com.gartera.dev.bankrobbery.crime.scene")]
-	[InlineData ("Icon4", "market://details?id=com.gartera.dev.jail.breakout.prison&hl=en")]
-	[InlineData ("Icon5", "market://details?id=com.gartera.dev.elitecommandosnipermission")]
-	[InlineData ("Icon6", "market://details?id=com.gartera.dev.crocodileattacksim")]
+	[MemberData (nameof (Icons))]
 	public void LinksOpenTheirAddress (string button, string url) {
 		Assert.Equal ("OpenURL " + url + "\n", PrintedBy (() => Click (button)));
 	}
