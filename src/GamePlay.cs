@@ -104,7 +104,7 @@ public class GamePlay : MonoBehaviour {
 
    void Update ()
 	{
-       Timer -= Time.deltaTime;
+       if (!LevelComplete) Timer -= Time.deltaTime;
 
        int minutes = (int)Timer / 60;
        int seconds = (int)Timer % 60;
@@ -128,7 +128,7 @@ public class GamePlay : MonoBehaviour {
 
        if (Application.loadedLevel == 1)
 	   {
-		   if(winpointScript.LeveWin == true)
+		   if(winpointScript.LeveWin == true && Levelint == 0)
 		   {
                StartCoroutine(waitForLevelSuccessfull());
                Time.timeScale = 0.3f;
@@ -148,7 +148,7 @@ public class GamePlay : MonoBehaviour {
 		
 		if (Application.loadedLevel == 2)
 		{
-			if(winpointScript.LeveWin == true)
+			if(winpointScript.LeveWin == true && Levelint == 0)
 			{
                StartCoroutine(waitForLevelSuccessfull());
                Time.timeScale = 0.3f;
@@ -168,7 +168,7 @@ public class GamePlay : MonoBehaviour {
 
 		if (Application.loadedLevel == 3)
 		{
-			if(winpointScript.LeveWin == true)
+			if(winpointScript.LeveWin == true && Levelint == 0)
 			{
                StartCoroutine(waitForLevelSuccessfull());
                Time.timeScale = 0.3f; 
@@ -188,7 +188,7 @@ public class GamePlay : MonoBehaviour {
 
 		if (Application.loadedLevel == 4)
 		{
-			if(winpointScript.LeveWin == true)
+			if(winpointScript.LeveWin == true && Levelint == 0)
 			{
                StartCoroutine(waitForLevelSuccessfull());
                Time.timeScale = 0.3f;
@@ -207,7 +207,7 @@ public class GamePlay : MonoBehaviour {
 
 		if (Application.loadedLevel == 5)
 		{
-			if(winpointScript.LeveWin == true)
+			if(winpointScript.LeveWin == true && Levelint == 0)
 			{
                StartCoroutine(waitForLevelSuccessfull());
                Time.timeScale = 0.3f;
@@ -226,7 +226,7 @@ public class GamePlay : MonoBehaviour {
 
 		if (Application.loadedLevel == 6)
 		{
-			if(winpointScript.LeveWin == true)
+			if(winpointScript.LeveWin == true && Levelint == 0)
 			{
                StartCoroutine(waitForLevelSuccessfull());
                Time.timeScale = 0.3f;
@@ -245,7 +245,7 @@ public class GamePlay : MonoBehaviour {
 
 		if (Application.loadedLevel == 7)
 		{
-			if(winpointScript.LeveWin == true)
+			if(winpointScript.LeveWin == true && Levelint == 0)
 			{
                 StartCoroutine(waitForLevelSuccessfull());
                 Time.timeScale = 0.3f;
@@ -264,7 +264,7 @@ public class GamePlay : MonoBehaviour {
 
 		if (Application.loadedLevel == 8)
 		{
-			if(winpointScript.LeveWin == true)
+			if(winpointScript.LeveWin == true && Levelint == 0)
 			{
                StartCoroutine(waitForLevelSuccessfull());
                Time.timeScale = 0.3f;
@@ -283,7 +283,7 @@ public class GamePlay : MonoBehaviour {
 
 		if (Application.loadedLevel == 9)
 		{
-			if(winpointScript.LeveWin == true)
+			if(winpointScript.LeveWin == true && Levelint == 0)
 			{
                 StartCoroutine(waitForLevelSuccessfull());
                 Time.timeScale = 0.3f;
@@ -303,7 +303,7 @@ public class GamePlay : MonoBehaviour {
 		
 		if (Application.loadedLevel == 10)
 		{
-			if(winpointScript.LeveWin == true)
+			if(winpointScript.LeveWin == true && Levelint == 0)
 			{
                 StartCoroutine(waitForLevelSuccessfull());
                 Time.timeScale = 0.3f;

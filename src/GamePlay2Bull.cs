@@ -243,7 +243,7 @@ public class GamePlay2Bull : MonoBehaviour {
             CamerarotateFunction();
         }
         //=========1-30==================
-        if (Application.loadedLevel == 11 &&  TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 11 &&  TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             Time.timeScale = 0.3f;
@@ -258,7 +258,7 @@ public class GamePlay2Bull : MonoBehaviour {
                 PlayerPrefs.SetInt("PPEleven", 11);
             }
         }
-        if (Application.loadedLevel == 12 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 12 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             Time.timeScale = 0.3f;
@@ -273,87 +273,95 @@ public class GamePlay2Bull : MonoBehaviour {
                 PlayerPrefs.SetInt("PPTwelve", 12);
             }
         }
-        if (Application.loadedLevel == 13 &&  TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 13 &&  TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPThirteen") < 13)
             {
                 PlayerPrefs.SetInt("PPThirteen", 13);
             }
         }
-        if (Application.loadedLevel == 14 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 14 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPFourteen") < 14)
             {
                 PlayerPrefs.SetInt("PPFourteen", 14);
             }
         }
-        if (Application.loadedLevel == 15 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 15 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPFifteen") < 15)
             {
                 PlayerPrefs.SetInt("PPFifteen", 15);
             }
         }
-        if (Application.loadedLevel == 16 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 16 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPSixteen") < 16)
             {
                 PlayerPrefs.SetInt("PPSixteen", 16);
             }
         }
-        if (Application.loadedLevel == 17 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 17 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPSeventeen") < 17)
             {
                 PlayerPrefs.SetInt("PPSeventeen", 17);
             }
         }
-        if (Application.loadedLevel == 18 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 18 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPEighteen") < 18)
             {
                 PlayerPrefs.SetInt("PPEighteen", 18);
             }
         }
-        if (Application.loadedLevel == 19 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 19 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPNinteen") < 19)
             {
                 PlayerPrefs.SetInt("PPNinteen", 19);
             }
         }
-        if (Application.loadedLevel == 20 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 20 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull12());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPTwenty") < 20)
             {
                 PlayerPrefs.SetInt("PPTwenty", 20);
             }
         }
-        if (Application.loadedLevel == 21 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 21 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             Time.timeScale = 0.3f;
@@ -368,7 +376,7 @@ public class GamePlay2Bull : MonoBehaviour {
                 PlayerPrefs.SetInt("PPTwentyOne", 21);
             }
         }
-        if (Application.loadedLevel == 22 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 22 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             Time.timeScale = 0.3f;
@@ -383,80 +391,88 @@ public class GamePlay2Bull : MonoBehaviour {
                 PlayerPrefs.SetInt("PPTwentyTwo", 22);
             }
         }
-        if (Application.loadedLevel == 23 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 23 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPTwentyThree") < 23)
             {
                 PlayerPrefs.SetInt("PPTwentyThree", 23);
             }
         }
-        if (Application.loadedLevel == 24 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 24 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPTwentyFour") < 24)
             {
                 PlayerPrefs.SetInt("PPTwentyFour", 24);
             }
         }
-        if (Application.loadedLevel == 25 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 25 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPTwentyFive") < 25)
             {
                 PlayerPrefs.SetInt("PPTwentyFive", 25);
             }
         }
-        if (Application.loadedLevel == 26 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 26 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPTwentySix") < 26)
             {
                 PlayerPrefs.SetInt("PPTwentySix", 26);
             }
         }
-        if (Application.loadedLevel == 27 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 27 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPTwentySeven") < 27)
             {
                 PlayerPrefs.SetInt("PPTwentySeven", 27);
             }
         }
-        if (Application.loadedLevel == 28 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 28 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPTwentyEight") < 28)
             {
                 PlayerPrefs.SetInt("PPTwentyEight", 28);
             }
         }
-        if (Application.loadedLevel == 29 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 29 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPTwentyNine") < 29)
             {
                 PlayerPrefs.SetInt("PPTwentyNine", 29);
             }
         }
-        if (Application.loadedLevel == 30 && TotalEnmyes <= 0 && palyerhealth > 0)
+        if (Application.loadedLevel == 30 && TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull12());
             LevelComplete = true;
+            Levelint = 1;
             EnemyesLabel.text = TotalEnmyes + "0";
             if (PlayerPrefs.GetInt("PPThirty") < 30)
             {

@@ -87,6 +87,9 @@ public class MainMenu : MonoBehaviour {
 			levels[16].SetActive(false);
 			levels13[1].SetActive(false);
 		}
+		if (PlayerPrefs.GetInt ("PPNinteen")==19) {
+			levels[17].SetActive(false);
+		}
 		if (PlayerPrefs.GetInt ("PPTwentyOne")==21) {
 			levels[18].SetActive(false);
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -98,6 +99,17 @@ public class BullLevelTests : GameTest {
 		Host.Wait (0.2f);
 		Assert.Equal ("LaveledSuccess CloudeHintPanel", Visible ());
 		Assert.True (Muted ("NGUICamera"));
+	}
+
+	[Theory]
+	[InlineData (12)]
+	[InlineData (13)]
+	public void AWonLevelStaysWonWhileHealthDrains (int level) {
+		Play (level);
+		Kill (level - 10);
+		Host.Wait (200);
+		Assert.Equal ("LaveledSuccess", Visible ());
+		Assert.Single (Regex.Matches (Printed, "Ads_Manager.ShowInterstitial"));
 	}
 
 	[Theory]

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -58,6 +59,11 @@ public class HumanLevelTests : GameTest {
 		Assert.Equal (0, Alpha ("GamePlayPanel"));
 		Assert.True (Muted ("Cameraui"));
 		Assert.False (ControlsOn ());
+		string timer = Text ("TimerLabel");
+		Host.Wait (300);
+		Assert.Equal ("LaveledSuccess", Visible ());
+		Assert.Equal (timer, Text ("TimerLabel"));
+		Assert.Single (Regex.Matches (Printed, "Ads_Manager.ShowInterstitial"));
 	}
 
 	[Theory]

@@ -34,6 +34,7 @@ public class MenuTests : GameTest {
 	[InlineData ("PPSixteen", 16, "levels[14]")]
 	[InlineData ("PPSeventeen", 17, "levels[15]")]
 	[InlineData ("PPEighteen", 18, "levels[16] levels13[1]")]
+	[InlineData ("PPNinteen", 19, "levels[17]")]
 	[InlineData ("PPTwentyOne", 21, "levels[18]")]
 	[InlineData ("PPTwentyTwo", 22, "levels[19]")]
 	[InlineData ("PPTwentyThree", 23, "levels[20]")]
