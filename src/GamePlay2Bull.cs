@@ -144,7 +144,7 @@ public class GamePlay2Bull : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        //1-30
+        //11-20
         if (Application.loadedLevel == 11)
         {
             palyerhealth -= Time.deltaTime * 0.2f;
@@ -242,7 +242,7 @@ public class GamePlay2Bull : MonoBehaviour {
         {
             CamerarotateFunction();
         }
-        //=========1-30==================
+        //=========11-30==================
         if (Application.loadedLevel == 11 &&  TotalEnmyes <= 0 && palyerhealth > 0 && Levelint == 0)
         {
             StartCoroutine(waitForLevelSuccessfull());
